@@ -1,11 +1,9 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 
 using UnityEngine.Events;
 
-using DG.Tweening;
 
 /// <summary>
 /// 用于计时运行

@@ -93,9 +93,25 @@ namespace ILRuntime.Runtime.Generated
             return ((GSDKUnityLib.Pay.PayInfo)o).PriceInCurrency;
         }
 
+        static StackObject* CopyToStack_PriceInCurrency_1(ref object o, ILIntepreter __intp, StackObject* __ret, IList<object> __mStack)
+        {
+            var result_of_this_method = ((GSDKUnityLib.Pay.PayInfo)o).PriceInCurrency;
+            __ret->ObjectType = ObjectTypes.Long;
+            *(long*)&__ret->Value = result_of_this_method;
+            return __ret + 1;
+        }
+
         static void set_PriceInCurrency_1(ref object o, object v)
         {
             ((GSDKUnityLib.Pay.PayInfo)o).PriceInCurrency = (System.Int64)v;
+        }
+
+        static StackObject* AssignFromStack_PriceInCurrency_1(ref object o, ILIntepreter __intp, StackObject* ptr_of_this_method, IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            System.Int64 @PriceInCurrency = *(long*)&ptr_of_this_method->Value;
+            ((GSDKUnityLib.Pay.PayInfo)o).PriceInCurrency = PriceInCurrency;
+            return ptr_of_this_method;
         }
 
         static object get_PropName_2(ref object o)
@@ -275,9 +291,25 @@ namespace ILRuntime.Runtime.Generated
             return ((GSDKUnityLib.Pay.PayInfo)o).TotalPay;
         }
 
+        static StackObject* CopyToStack_TotalPay_9(ref object o, ILIntepreter __intp, StackObject* __ret, IList<object> __mStack)
+        {
+            var result_of_this_method = ((GSDKUnityLib.Pay.PayInfo)o).TotalPay;
+            __ret->ObjectType = ObjectTypes.Long;
+            *(long*)&__ret->Value = result_of_this_method;
+            return __ret + 1;
+        }
+
         static void set_TotalPay_9(ref object o, object v)
         {
             ((GSDKUnityLib.Pay.PayInfo)o).TotalPay = (System.Int64)v;
+        }
+
+        static StackObject* AssignFromStack_TotalPay_9(ref object o, ILIntepreter __intp, StackObject* ptr_of_this_method, IList<object> __mStack)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            System.Int64 @TotalPay = *(long*)&ptr_of_this_method->Value;
+            ((GSDKUnityLib.Pay.PayInfo)o).TotalPay = TotalPay;
+            return ptr_of_this_method;
         }
 
 

@@ -5,7 +5,7 @@ using ILRuntime.CLR.Utils;
 
 namespace ILRuntime.Runtime.Generated
 {
-    internal class UnityEngine_Event_Binding
+    internal unsafe class UnityEngine_Event_Binding
     {
 
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
@@ -72,7 +72,7 @@ namespace ILRuntime.Runtime.Generated
 
     }
 
-    internal class UnityEngine_Events_UnityAction_Binding
+    internal unsafe class UnityEngine_Events_UnityAction_Binding
     {
 
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)

@@ -92,5 +92,17 @@ namespace ILRuntime.Runtime.Generated
             instance_of_this_method.Flush();
             return __ret;
         }
+        private static unsafe ILRuntime.Runtime.Stack.StackObject* get_Length_4(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, ILRuntime.Runtime.Stack.StackObject* __esp, System.Collections.Generic.IList<System.Object> __mStack, ILRuntime.CLR.Method.CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            ILRuntime.Runtime.Stack.StackObject* __ret = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            ILRuntime.Runtime.Stack.StackObject* ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
+            System.IO.Stream instance_of_this_method = (System.IO.Stream)ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(System.IO.Stream), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack), ILRuntime.CLR.Utils.Extensions.TypeFlags.Default);
+            __intp.Free(ptr_of_this_method);
+            long result_of_this_method = instance_of_this_method.Length;
+            __ret->ObjectType = ILRuntime.Runtime.Stack.ObjectTypes.Long;
+            *(long*)&__ret->Value = result_of_this_method;
+            return __ret + 1;
+        }
     }
 }
