@@ -81,7 +81,7 @@ public static class Player
                     Console.WriteLine("{0,5:F2}s {1} {2}", t, fighters[i].gameObject.name, lit[i] ? "is hit: _FillPhase 0.5" : "flash ends: _FillPhase 0");
                 }
             }
-            if (frame % 60 == 0)
+            if (frame % 60 == 30)
             {
                 Console.WriteLine("{0,5:F2}s", t);
                 foreach (var f in fighters)
