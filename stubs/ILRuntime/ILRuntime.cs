@@ -85,7 +85,8 @@ namespace ILRuntime.CLR.Utils
             IsDelegate = 4
         }
 
-        /// <summary>Turns a value read off the stack into the CLR type: enums come as integers.</summary>
+        /// <summary>Turns a value read off the stack into the CLR type: an enum may come as its
+        /// integer.</summary>
         public static object CheckCLRTypes(this Type pt, object obj, TypeFlags flags = TypeFlags.Default)
         {
             return obj != null && (flags & TypeFlags.IsEnum) != 0 ? Enum.ToObject(pt, obj) : obj;
@@ -173,8 +174,8 @@ namespace ILRuntime.Runtime.Intepreter
             return a - b;
         }
 
-        /// <summary>bool and integers up to 32 bits and enums go in as Integer, long as Long;
-        /// anything else, or any value when isBox, goes into the object list.</summary>
+        /// <summary>bool (1 or 0) and int go in as Integer, long as Long; anything else, enums
+        /// among them, or any value when isBox, goes into the object list.</summary>
         public static StackObject* PushObject(StackObject* esp, IList<object> mStack, object obj, bool isBox = false)
         {
             if (obj == null)
@@ -184,10 +185,10 @@ namespace ILRuntime.Runtime.Intepreter
                 esp->ObjectType = ObjectTypes.Long;
                 *(long*)&esp->Value = l;
             }
-            else if (!isBox && (obj is bool || obj is int || obj is short || obj is byte || obj is Enum))
+            else if (!isBox && (obj is bool || obj is int))
             {
                 esp->ObjectType = ObjectTypes.Integer;
-                esp->Value = obj is bool b ? (b ? 1 : 0) : Convert.ToInt32(obj);
+                esp->Value = obj is bool b ? (b ? 1 : 0) : (int)obj;
             }
             else
             {
@@ -239,9 +240,7 @@ namespace ILRuntime.Runtime.Intepreter
         object Read(StackObject* esp, Type type)
         {
             var v = StackObject.ToObject(esp, AppDomain, mStack);
-            if (v is int i && type == typeof(bool))
-                return i == 1;
-            return v is int && type.IsEnum ? Enum.ToObject(type, v) : v;
+            return v is int i && type == typeof(bool) ? i == 1 : v;
         }
     }
 }
