@@ -135,6 +135,7 @@ public class Demo : MonoBehaviour
         HeroType heroType;
         Vector3 targetPos;
         MaterialPropertyBlock mpb;
+        IEnumerator hurt;
         public DemoHero(SkeletonAnimation skeleton, Demo.HeroType herotype)
         {
             this.animation = skeleton;
@@ -152,8 +153,11 @@ public class Demo : MonoBehaviour
             // Hit events in the attack animations flash the current target.
             if (n == "atk" || n == "attack1")
             {
-                Demo.instance.StopCoroutine(targetHero.Hurt());
-                Demo.instance.StartCoroutine(targetHero.Hurt());
+                // Stops the target's running flash, so its reset can't cut the new one short.
+                if (targetHero.hurt != null)
+                    Demo.instance.StopCoroutine(targetHero.hurt);
+                targetHero.hurt = targetHero.Hurt();
+                Demo.instance.StartCoroutine(targetHero.hurt);
             }
         }
 

@@ -65,6 +65,24 @@ public class DemoTests
     }
 
     [Fact]
+    public void A_second_hit_within_a_flash_keeps_the_target_lit_for_0_2_s_after_it()
+    {
+        Engine.Frame(Player.FrameLength);
+        var state = Fighters("hero")[0].GetComponent<SkeletonAnimation>().state;
+        state.SetAnimation(0, "attack", false);
+        state.Update(0.4f);
+        var target = Fighters("monster").Single(f => FillPhase(f) == 0.5f);
+        Frames.Run(0.1f);
+        state.SetAnimation(0, "attack", false);
+        state.Update(0.4f);
+
+        Frames.Run(0.15f);
+        Assert.Equal(0.5f, FillPhase(target));
+        Frames.Run(0.1f);
+        Assert.Equal(0f, FillPhase(target));
+    }
+
+    [Fact]
     public void Only_heroes_run_while_moving_and_they_go_back_to_idle_on_arrival()
     {
         Frames.Run(0.5f);
