@@ -179,7 +179,7 @@ public class Demo : MonoBehaviour
                 // moving.
                 animation.transform.position += v * Time.deltaTime * 2f;
                 if (heroType == HeroType.Hero)
-                    SetAniamtion("run", true);
+                    SetAnimation("run", true);
             }
             else
             {
@@ -203,7 +203,7 @@ public class Demo : MonoBehaviour
                 else
                 {
                     if (animation.state.GetCurrent(0).Animation.Name == "run")
-                        SetAniamtion("idle", true);
+                        SetAnimation("idle", true);
                 }
             }
         }
@@ -218,7 +218,7 @@ public class Demo : MonoBehaviour
             animation.GetComponent<MeshRenderer>().SetPropertyBlock(mpb);
         }
 
-        void SetAniamtion(string n, bool loop)
+        void SetAnimation(string n, bool loop)
         {
             // Setting only on change keeps a looping animation from restarting every frame. Track
             // 0 must hold an entry, since GetCurrent returns null on an empty track.
