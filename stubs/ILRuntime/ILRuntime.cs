@@ -61,7 +61,7 @@ namespace ILRuntime.CLR.TypeSystem
             var m = type.GetMethods(flags).FirstOrDefault(x => x.Name == name && (paramCount < 0 || x.GetParameters().Length == paramCount));
             if (m == null)
                 return null;
-            return m.DeclaringType.Assembly == AppDomain.assembly ? new ILMethod(m) : (IMethod)new CLRMethod(m);
+            return m.DeclaringType.Assembly == AppDomain.assembly ? new ILMethod(m) : new CLRMethod(m);
         }
 
         /// <summary>The override of the method that this type runs.</summary>
