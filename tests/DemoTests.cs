@@ -38,9 +38,17 @@ public class DemoTests
         var start = fighters.Select(f => f.position.x).ToList();
         var played = fighters.Select(_ => new HashSet<string>()).ToList();
         var hitAt = new int?[fighters.Count];
-        var flashFrames = new int?[fighters.Count];
+        var flashEnds = new int?[fighters.Count];
+        var hitFrames = new List<int>();
+        int frame = 0;
+        foreach (var f in fighters)
+            f.GetComponent<SkeletonAnimation>().state.Event += (entry, e) =>
+            {
+                if (e.Data.Name == "atk" || e.Data.Name == "attack1")
+                    hitFrames.Add(frame);
+            };
 
-        for (int frame = 1; frame <= 9 * 60; frame++)
+        for (frame = 1; frame <= 9 * 60; frame++)
         {
             Engine.Frame(Player.FrameLength);
             for (int i = 0; i < fighters.Count; i++)
@@ -49,8 +57,8 @@ public class DemoTests
                 var phase = FillPhase(fighters[i]);
                 if (phase == 0.5f && hitAt[i] == null)
                     hitAt[i] = frame;
-                else if (phase == 0 && hitAt[i] != null && flashFrames[i] == null)
-                    flashFrames[i] = frame - hitAt[i];
+                else if (phase == 0 && hitAt[i] != null && flashEnds[i] == null)
+                    flashEnds[i] = frame;
             }
         }
 
@@ -60,8 +68,16 @@ public class DemoTests
             Assert.InRange(fighters[i].position.x - start[i], hero ? 1.9f : -2.1f, hero ? 2.1f : -1.9f);
             Assert.Contains(hero ? "attack" : "attack1", played[i]);
         }
-        Assert.Contains(flashFrames, f => f != null);
-        Assert.All(flashFrames.Where(f => f != null), f => Assert.InRange(f.Value * Player.FrameLength, 0.19f, 0.22f));
+        // A second hit keeps the target lit, so each flash ends 0.2 s after one of the hits.
+        Assert.Contains(flashEnds, f => f != null);
+        for (int i = 0; i < fighters.Count; i++)
+        {
+            if (flashEnds[i] == null)
+                continue;
+            int end = flashEnds[i].Value;
+            Assert.True((end - hitAt[i].Value) * Player.FrameLength >= 0.19f);
+            Assert.Contains(hitFrames, h => (end - h) * Player.FrameLength >= 0.19f && (end - h) * Player.FrameLength <= 0.22f);
+        }
     }
 
     [Fact]
