@@ -37,8 +37,8 @@ public class DemoTests
         var fighters = Fighters("hero", "monster");
         var start = fighters.Select(f => f.position.x).ToList();
         var played = fighters.Select(_ => new HashSet<string>()).ToList();
-        var hitAt = new int?[fighters.Count];
-        var flashEnds = new int?[fighters.Count];
+        var flashStart = new int?[fighters.Count];
+        var flashes = new List<(int start, int end)>();
         var hitFrames = new List<int>();
         int frame = 0;
         foreach (var f in fighters)
@@ -55,10 +55,13 @@ public class DemoTests
             {
                 played[i].Add(Playing(fighters[i]));
                 var phase = FillPhase(fighters[i]);
-                if (phase == 0.5f && hitAt[i] == null)
-                    hitAt[i] = frame;
-                else if (phase == 0 && hitAt[i] != null && flashEnds[i] == null)
-                    flashEnds[i] = frame;
+                if (phase == 0.5f && flashStart[i] == null)
+                    flashStart[i] = frame;
+                else if (phase == 0 && flashStart[i] != null)
+                {
+                    flashes.Add((flashStart[i].Value, frame));
+                    flashStart[i] = null;
+                }
             }
         }
 
@@ -69,15 +72,12 @@ public class DemoTests
             Assert.Contains(hero ? "attack" : "attack1", played[i]);
         }
         // A second hit keeps the target lit, so each flash ends 0.2 s after one of the hits.
-        Assert.Contains(flashEnds, f => f != null);
-        for (int i = 0; i < fighters.Count; i++)
+        Assert.NotEmpty(flashes);
+        Assert.All(flashes, f =>
         {
-            if (flashEnds[i] == null)
-                continue;
-            int end = flashEnds[i].Value;
-            Assert.True((end - hitAt[i].Value) * Player.FrameLength >= 0.19f);
-            Assert.Contains(hitFrames, h => (end - h) * Player.FrameLength >= 0.19f && (end - h) * Player.FrameLength <= 0.22f);
-        }
+            Assert.True((f.end - f.start) * Player.FrameLength >= 0.19f);
+            Assert.Contains(hitFrames, h => (f.end - h) * Player.FrameLength >= 0.19f && (f.end - h) * Player.FrameLength <= 0.22f);
+        });
     }
 
     [Fact]
